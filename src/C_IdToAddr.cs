@@ -27,6 +27,19 @@ namespace RenbeTo {
 		}
 
 		public void Process() {
+			this.Eno = false;
+			this.Status = 0;
+			if (!this.En) {
+				return;
+			}
+			if (this.AddrTypLen != 4) {
+				this.Status = 1;
+				return;
+			}
+			unsafe {
+				*(uint*)this.pAddr = this.Id;
+			}
+			this.Eno = true;
         }
 
 		public Boolean Prolog(object o)
