@@ -62,9 +62,7 @@ public class ID_TO_ADDR : Eclr.DcgNonGeneric
     
 	public override bool Prolog(object o)
     {
-        bool success = false;
-        success = CIdToAddr.Prolog(o);
-        return success;
+        return CIdToAddr.Prolog(o);
     }
 
     public override void Change(object o)
